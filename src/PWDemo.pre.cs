@@ -167,6 +167,12 @@ namespace PWDemo
                 text3 = getNoLetter(text3);
             }
 
+            if (text3.Length == 0)
+            {
+                MessageBox.Show(StringPool.KX0HrYNeb(162));
+                return;
+            }
+
             if (text3.Length < 15)
             {
                 while (text3.Length <= 15)
@@ -192,8 +198,8 @@ namespace PWDemo
                 return;
             }
 
-            string pwdSub = text3.Substring(3, length - 2);
-            TBEndPwd.Text = getPwdSymbolSub(pwdSub);
+            string pwdSub = text3.Substring(3, Math.Max(length - 2, 2));
+            TBEndPwd.Text = getPwdSymbolSub(pwdSub).Substring(0, length);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
