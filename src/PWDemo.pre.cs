@@ -33,31 +33,30 @@ namespace PWDemo
         [MethodImpl(MethodImplOptions.NoInlining)]
         static App()
         {
-            AppDomain val = AppDomain.CurrentDomain;
-            val.AssemblyResolve += OnResolveAssembly;
+            AppDomain.CurrentDomain.AssemblyResolve += OnResolveAssembly;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static Assembly OnResolveAssembly(object sender, ResolveEventArgs args)
         {
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            AssemblyName val = new AssemblyName(args.Name);
-            string text = val.Name + StringPool.KX0HrYNeb(0);
-            if (!val.CultureInfo.Equals(CultureInfo.InvariantCulture))
+            AssemblyName assemblyName = new AssemblyName(args.Name);
+            string resourceName = assemblyName.Name + StringPool.KX0HrYNeb(0);
+            if (!assemblyName.CultureInfo.Equals(CultureInfo.InvariantCulture))
             {
-                text = string.Format(StringPool.KX0HrYNeb(12), val.CultureInfo, text);
+                resourceName = string.Format(StringPool.KX0HrYNeb(12), assemblyName.CultureInfo, resourceName);
             }
 
-            using (Stream stream = executingAssembly.GetManifestResourceStream(text))
+            using (Stream stream = executingAssembly.GetManifestResourceStream(resourceName))
             {
                 if (stream == null)
                 {
                     return null;
                 }
 
-                byte[] array = new byte[stream.Length];
-                stream.Read(array, 0, array.Length);
-                return Assembly.Load(array);
+                byte[] assemblyBytes = new byte[stream.Length];
+                stream.Read(assemblyBytes, 0, assemblyBytes.Length);
+                return Assembly.Load(assemblyBytes);
             }
         }
 
