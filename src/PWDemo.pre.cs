@@ -128,22 +128,22 @@ namespace PWDemo
                 return;
             }
 
-            string text = TBPwd.Text.ToString();
-            string text2 = TBKey.Text.ToString();
+            string password = TBPwd.Text.ToString();
+            string key = TBKey.Text.ToString();
             int length;
             if (!int.TryParse(PWDNum.Text.ToString(), out length))
             {
                 length = 0;
             }
-            HMACMD5 mD = new HMACMD5(Encoding.UTF8.GetBytes(text));
-            byte[] array = mD.ComputeHash(Encoding.UTF8.GetBytes(text2));
+            HMACMD5 hmac = new HMACMD5(Encoding.UTF8.GetBytes(password));
+            byte[] hash = hmac.ComputeHash(Encoding.UTF8.GetBytes(key));
             StringBuilder stringBuilder = new StringBuilder();
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < hash.Length; i++)
             {
-                stringBuilder.Append(array[i].ToString(StringPool.KX0HrYNeb(154)));
+                stringBuilder.Append(hash[i].ToString(StringPool.KX0HrYNeb(154)));
             }
 
-            string text3 = stringBuilder.ToString();
+            string hex = stringBuilder.ToString();
             if (CBNum.IsChecked == false && CBChar.IsChecked == false && CBSymbol.IsChecked == false)
             {
                 MessageBox.Show(StringPool.KX0HrYNeb(162));
@@ -158,25 +158,25 @@ namespace PWDemo
 
             if (CBNum.IsChecked == false)
             {
-                text3 = getNoNum(text3);
+                hex = getNoNum(hex);
             }
 
             if (CBChar.IsChecked == false)
             {
-                text3 = getNoLetter(text3);
+                hex = getNoLetter(hex);
             }
 
-            if (text3.Length == 0)
+            if (hex.Length == 0)
             {
                 MessageBox.Show(StringPool.KX0HrYNeb(162));
                 return;
             }
 
-            if (text3.Length < 15)
+            if (hex.Length < 15)
             {
-                while (text3.Length <= 15)
+                while (hex.Length <= 15)
                 {
-                    text3 += text3;
+                    hex += hex;
                 }
             }
 
@@ -186,18 +186,18 @@ namespace PWDemo
                 return;
             }
 
-            while (text3.Length > 0 && text3.Length < length + 3)
+            while (hex.Length > 0 && hex.Length < length + 3)
             {
-                text3 += text3;
+                hex += hex;
             }
 
             if (CBSymbol.IsChecked == false)
             {
-                TBEndPwd.Text = text3.Substring(3, length);
+                TBEndPwd.Text = hex.Substring(3, length);
                 return;
             }
 
-            string pwdSub = text3.Substring(3, Math.Max(length - 2, 2));
+            string pwdSub = hex.Substring(3, Math.Max(length - 2, 2));
             TBEndPwd.Text = getPwdSymbolSub(pwdSub).Substring(0, length);
         }
 
