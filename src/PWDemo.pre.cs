@@ -218,7 +218,7 @@ namespace PWDemo
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string getPwdSymbolSub(string pwdSub)
         {
-            string[] array = new string[20]
+            string[] symbols = new string[20]
             {
                 StringPool.KX0HrYNeb(284),
                 StringPool.KX0HrYNeb(290),
@@ -241,10 +241,9 @@ namespace PWDemo
                 StringPool.KX0HrYNeb(392),
                 StringPool.KX0HrYNeb(398)
             };
-            int num = Math.Abs(pwdSub[0] - pwdSub[1]) % pwdSub.Length;
-            pwdSub = pwdSub.Insert(num, array[num]);
-            string text = array[num + 1];
-            pwdSub = pwdSub.Insert(num, text);
+            int index = Math.Abs(pwdSub[0] - pwdSub[1]) % pwdSub.Length;
+            pwdSub = pwdSub.Insert(index, symbols[index]);
+            pwdSub = pwdSub.Insert(index, symbols[index + 1]);
             return pwdSub;
         }
 
