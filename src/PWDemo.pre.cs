@@ -397,8 +397,7 @@ namespace PWDemo.Properties
         static Settings()
         {
             RuntimeBootstrap.uniUnJlzugesr();
-            Settings settings = (Settings)SettingsBase.Synchronized(new Settings());
-            defaultInstance = settings;
+            defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
         }
     }
 }
