@@ -186,7 +186,7 @@ namespace PWDemo
                 return;
             }
 
-            while (hex.Length > 0 && hex.Length < length + 3)
+            while (hex.Length < length + 3)
             {
                 hex += hex;
             }
